@@ -34,9 +34,10 @@ public class IikoSinkTests
             log.Error("failed plainly");
             log.Warning("slow");
             log.Debug("detail");
+            log.Fatal(new Exception("heap gone"), "Shutting down");
         });
 
-        Assert.Equal(new[] { "INFO started", "ERROR failed boom", "ERROR failed plainly", "WARN slow", "WARN detail" }, lines);
+        Assert.Equal(new[] { "INFO started", "ERROR failed boom", "ERROR failed plainly", "WARN slow", "WARN detail", "ERROR Shutting down heap gone" }, lines);
     }
 
     [Fact]

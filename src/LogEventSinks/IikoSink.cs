@@ -15,15 +15,15 @@ namespace Plugin.Extension.LogEventSinks
         public void Emit(LogEvent logEvent)
         {
             var message = logEvent.RenderMessage(_formatProvider);
-            // Only Error reaches the host's error level; Verbose, Debug, Warning and Fatal all
-            // fall to the final branch and are logged as warnings.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            // Error and Fatal reach the host's error level; Verbose, Debug and Warning fall to the
+            // final branch and are logged as warnings.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 // Passes the exception separately so the host log keeps it alongside the rendered
                 // message.
                 Resto.Front.Api.PluginContext.Log.Error(message, logEvent.Exception);
             }
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 Resto.Front.Api.PluginContext.Log.Error(message);
             }
