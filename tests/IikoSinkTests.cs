@@ -33,11 +33,12 @@ public class IikoSinkTests
             log.Error(new Exception("boom"), "failed");
             log.Error("failed plainly");
             log.Warning("slow");
+            log.Warning(new Exception("disk low"), "slow");
             log.Debug("detail");
             log.Fatal(new Exception("heap gone"), "Shutting down");
         });
 
-        Assert.Equal(new[] { "INFO started", "ERROR failed boom", "ERROR failed plainly", "WARN slow", "WARN detail", "ERROR Shutting down heap gone" }, lines);
+        Assert.Equal(new[] { "INFO started", "ERROR failed boom", "ERROR failed plainly", "WARN slow", "WARN slow", "System.Exception: disk low", "WARN detail", "ERROR Shutting down heap gone" }, lines);
     }
 
     [Fact]

@@ -15,6 +15,8 @@ namespace Plugin.Extension.LogEventSinks
         public void Emit(LogEvent logEvent)
         {
             var message = logEvent.RenderMessage(_formatProvider);
+            // The host's info and warning calls take no exception, so it is written after the message.
+            var details = logEvent.Exception == null ? message : message + Environment.NewLine + logEvent.Exception;
             // Error and Fatal reach the host's error level; Verbose, Debug and Warning fall to the
             // final branch and are logged as warnings.
             if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
@@ -29,11 +31,11 @@ namespace Plugin.Extension.LogEventSinks
             }
             else if (logEvent.Level == LogEventLevel.Information)
             {
-                Resto.Front.Api.PluginContext.Log.Info(message);
+                Resto.Front.Api.PluginContext.Log.Info(details);
             }
             else
             {
-                Resto.Front.Api.PluginContext.Log.Warn(message);
+                Resto.Front.Api.PluginContext.Log.Warn(details);
             }
         }
     }
